@@ -86,22 +86,18 @@ namespace UnityEngine
 		public Material material { get => sharedMaterial; set => sharedMaterial = value; }
 	}
 
-	public class Texture : Object
-	{
-	}
-
-	public class Texture2D : Texture
+	public class Texture2D : Object
 	{
 	}
 
 	public class Material : Object
 	{
 		public int renderQueue = 2000;
-		Dictionary<string, Texture> textures = new();
+		Dictionary<string, Texture2D> textures = new();
 
-		public void SetTexture(string name, Texture texture) => textures[name] = texture;
+		public void SetTexture(string name, Texture2D texture) => textures[name] = texture;
 
-		public Texture GetTexture(string name) => textures.GetValueOrDefault(name);
+		public Texture2D GetTexture(string name) => textures.GetValueOrDefault(name);
 	}
 
 	public struct Vector3
