@@ -50,7 +50,7 @@ public class Program
 			clouds.Update();
 			skyHandler.LateUpdate();
 			Material material = skyRenderer.sharedMaterial;
-			Console.WriteLine($"clouds {clouds.transform.eulerAngles.y} fps {fpsText.enabled} sky {sky.transform.localScale} {sky.transform.eulerAngles} {material?.name} {material?.renderQueue} _Tex={material?.GetTexture("_Tex")?.name}");
+			Console.WriteLine($"clouds {clouds.transform.eulerAngles.y} fps {fpsText.enabled} sky {sky.transform.localScale} {sky.transform.eulerAngles} {skyRenderer.enabled} {material?.name} {material?.renderQueue} _Tex={material?.GetTexture("_Tex")?.name}");
 		}
 		skyHandler.OnApplicationQuit();
 		skyHandler.OnDisable();

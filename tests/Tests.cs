@@ -31,11 +31,12 @@ public class Tests
 	[Fact]
 	public void SkyFollowsCameraAndSkyIndex()
 	{
-		string[] lines = Play("farClipPlane=500 yRotation=15 clearFlags=Depth\nskyIndex=1\nskyIndex=2\n", "sky.png");
+		string[] lines = Play("farClipPlane=500 yRotation=15 clearFlags=Depth\nskyIndex=1\nskyIndex=2\nskyIndex=0\n", "sky.png");
 		Assert.Contains("sky (1000, 1000, 1000) (-90, 286, 0)", lines[0]);
 		Assert.EndsWith("alphaMat 1998 _Tex=", lines[1]);
 		Assert.EndsWith("useMat 1998 _Tex=sky.png", lines[2]);
-		Assert.Equal("quit: sky shown False Skybox", lines[3]);
+		Assert.Contains(" False useMat", lines[3]);
+		Assert.Equal("quit: sky shown False Skybox", lines[4]);
 	}
 
 	[Fact]

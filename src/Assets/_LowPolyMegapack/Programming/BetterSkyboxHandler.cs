@@ -51,6 +51,10 @@ public class BetterSkyboxHandler : MonoBehaviour
 
 		if (skyIndex != skyUseIndex)
 		{
+			//OFF
+			if (skyIndex == 0 && thisRender != null)
+				thisRender.enabled = false;
+
 			//ALPHABLEND HORIZON FIX
 			if (skyIndex == 1)
 			{
