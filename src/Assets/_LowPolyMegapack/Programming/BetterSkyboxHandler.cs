@@ -25,9 +25,9 @@ public class BetterSkyboxHandler : MonoBehaviour
 
 	public void Start()
 	{
-		useCamera = (Camera)transform.parent.transform.gameObject.GetComponent(typeof(Camera));
+		useCamera = transform.parent.GetComponent<Camera>();
 
-		thisRender = (Renderer)transform.Find("BS_SkyObject").gameObject.GetComponent(typeof(Renderer));
+		thisRender = transform.Find("BS_SkyObject").GetComponent<Renderer>();
 
 		saveCamFlag = useCamera.clearFlags;
 	}
